@@ -40,6 +40,8 @@ namespace NormeTor.Caltaro.API.Tests
         [Fact]
         public void SerializerWithExtraTypesKeepsDerivedMember()
         {
+            // The plain serializer for the same type is cached first; the extra types must not get it.
+            AddonHelper.GetCachedXMLSerializer(typeof(TestSettings));
             XmlSerializer serializer = AddonHelper.GetCachedXMLSerializer(typeof(TestSettings), new[] { typeof(DerivedOption) });
             StringWriter writer = new StringWriter();
             serializer.Serialize(writer, new TestSettings { Option = new DerivedOption { Name = "sharpen", Level = 3 } });
