@@ -124,7 +124,7 @@ namespace NormeTor.Caltaro.API
             {
                 return string.Format("{0:N2} {1}", ((double)fileSize) / ((double)0x400L), "KB");
             }
-            else if (fileSize >= 0xfffffL && fileSize <= 0x40000000L) //MB
+            else if (fileSize >= 0xfffffL && fileSize < 0x40000000L) //MB
             {
                 return string.Format("{0:N2} {1}", ((double)fileSize) / (((double)0x400L) * ((double)0x400L)), "MB");
             }
