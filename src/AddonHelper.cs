@@ -122,15 +122,15 @@ namespace NormeTor.Caltaro.API
             }
             else if (fileSize >= 0x400L && fileSize <= 0xffffeL) //KB
             {
-                return string.Format("{0:N2} {1}", ((double)fileSize) / ((double)0x400L), "KB");
+                return string.Format("{0:N2} {1}", (double)fileSize / 0x400L, "KB");
             }
             else if (fileSize >= 0xfffffL && fileSize < 0x40000000L) //MB
             {
-                return string.Format("{0:N2} {1}", ((double)fileSize) / (((double)0x400L) * ((double)0x400L)), "MB");
+                return string.Format("{0:N2} {1}", (double)fileSize / (0x400L * 0x400L), "MB");
             }
             else //GB
             {
-                return string.Format("{0:N2} {1}", ((double)fileSize) / ((((double)0x400L) * ((double)0x400L)) * ((double)0x400L)), "GB");
+                return string.Format("{0:N2} {1}", (double)fileSize / (0x400L * 0x400L * 0x400L), "GB");
             }
         }
     }
