@@ -66,7 +66,7 @@ namespace NormeTor.Caltaro.API
         public Guid GetAddonGuid()
         {
             // Add-ons that do not implement IAddonInfo get Guid.Empty.
-            if (this as IAddonInfo != null)
+            if (this is IAddonInfo)
                 return ((IAddonInfo)this).Guid;
 
             return Guid.Empty;
